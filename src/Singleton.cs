@@ -1,0 +1,9 @@
+/// <summary>
+/// One shared instance of T, made on first use.
+/// </summary>
+public class Singleton<T> where T : class, new()
+{
+    static T instance;
+
+    public static T Instance { get { return instance ?? (instance = new T()); } }
+}
